@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using PriraTor.ObjectiveEcmApi.Params;
+using Newtonsoft.Json;
+
+namespace PriraTor.ObjectiveEcmApi.Models.Options;
+
+public class GetContainersOptions
+{
+    [JsonProperty("definitionId")]
+    public string DefinitionId { get; set; }
+
+    [JsonProperty("expand")]
+    public string Expand { get; set; }
+
+    [JsonProperty("name")]
+    public string Name { get; set; }
+
+    [JsonProperty("recentlyUsedBy")]
+    public string RecentlyUsedBy { get; set; }
+
+    [JsonProperty("sortBy")]
+    public string SortBy { get; set; }
+
+    [JsonProperty("sortDirection")]
+    public string SortDirection { get; set; }
+
+    public List<KeyValuePair<string, string>> ToQueryParams()
+    {
+        QueryParamsBuilder p = new QueryParamsBuilder();
+        p.AddOptional("expand", Expand);
+        p.AddOptional("name", Name);
+        p.AddOptional("definitionId", DefinitionId);
+        p.AddOptional("recentlyUsedBy", RecentlyUsedBy);
+        p.AddOptional("sortBy", SortBy);
+        p.AddOptional("sortDirection", this.SortDirection);
+        return p.QueryParams;
+    }
+}

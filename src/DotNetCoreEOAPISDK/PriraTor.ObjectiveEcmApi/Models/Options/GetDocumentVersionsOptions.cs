@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using PriraTor.ObjectiveEcmApi.Params;
+using Newtonsoft.Json;
+
+namespace PriraTor.ObjectiveEcmApi.Models.Options;
+
+public class GetDocumentVersionsOptions
+{
+    [JsonProperty("documentId")]
+    public string DocumentId { get; set; }
+
+    [JsonProperty("expand")]
+    public string Expand { get; set; }
+
+    [JsonProperty("publishedOnly")]
+    public bool PublishedOnly { get; set; }
+
+    [JsonProperty("sortBy")]
+    public string SortBy { get; set; }
+
+    [JsonProperty("sortDirection")]
+    public string SortDirection { get; set; }
+
+    [JsonProperty("state")]
+    public string State { get; set; }
+
+    public List<KeyValuePair<string, string>> ToQueryParams()
+    {
+        QueryParamsBuilder p = new QueryParamsBuilder();
+        p.AddOptional("documentId", DocumentId);
+        p.AddOptional("publishedOnly", PublishedOnly);
+        p.AddOptional("state", State);
+        p.AddOptional("sortBy", SortBy);
+        p.AddOptional("sortDirection", this.SortDirection);
+        p.AddOptional("expand", Expand);
+        return p.QueryParams;
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using PriraTor.ObjectiveEcmApi.Params;
+using Newtonsoft.Json;
+
+namespace PriraTor.ObjectiveEcmApi.Models.Options;
+
+public class GetDocumentsEditorsByIdOptions
+{
+    [JsonProperty("sortBy")]
+    public string SortBy { get; set; }
+
+    [JsonProperty("sortDirection")]
+    public string SortDirection { get; set; }
+
+    public List<KeyValuePair<string, string>> ToQueryParams()
+    {
+        QueryParamsBuilder p = new QueryParamsBuilder();
+        p.AddOptional("sortBy", SortBy);
+        p.AddOptional("sortDirection", this.SortDirection);
+        return p.QueryParams;
+    }
+}

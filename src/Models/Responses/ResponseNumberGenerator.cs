@@ -1,0 +1,23 @@
+#nullable enable
+using System;
+using Newtonsoft.Json;
+
+namespace PriraTor.ObjectiveEcmApi.Models.Responses;
+
+public class ResponseNumberGenerator
+{
+    [JsonProperty(PropertyName = "$ref")]
+    public string? Ref { get; set; }
+
+    [JsonProperty(PropertyName = "format")]
+    public string? Format { get; set; }
+
+    [JsonProperty(PropertyName = "href")]
+    public string? Href { get; set; }
+
+    [JsonProperty(PropertyName = "id")]
+    public string? Id { get; set; }
+
+    [JsonProperty(PropertyName = "type")]
+    public string? Type { get; set; }
+}

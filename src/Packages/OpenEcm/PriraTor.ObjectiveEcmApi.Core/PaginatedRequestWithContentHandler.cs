@@ -1,0 +1,56 @@
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using Microsoft.Extensions.Logging;
+using PriraTor.ObjectiveEcmApi.Models;
+using System.Net.Http.Json;
+using System.Web;
+using System.Threading.Tasks;
+using System.Threading;
+
+namespace PriraTor.ObjectiveEcmApi
+{
+    internal class PaginatedRequestWithContentHandler<TRequest, TResponse> : IPageRequestHandler<TResponse>
+    {
+        private readonly JsonHttpClient _httpClient;
+        private readonly JsonContentReaderWriter _jsonContentReaderWriter;
+
+        public PaginatedRequestWithContentHandler(
+            JsonHttpClient http_client,
+            JsonContentReaderWriter json_content_reader_writer
+        )
+        {
+            _httpClient = http_client;
+            _jsonContentReaderWriter = json_content_reader_writer;
+        }
+
+        public HttpMethod HttpMethod { get; init; }
+        public Uri RequestUri { get; init; }
+        public TRequest Request { get; init; }
+        public int PageSize { get; init; }
+
+        public async Task<IPageResult<TResponse>> SendAsync(PageRange page_range, CancellationToken cancellation_token)
+        {
+            using var request = new HttpRequestMessage(HttpMethod, RequestUri);
+            request.Headers.Accept.Clear();
+            request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+
+            request.Content = _jsonContentReaderWriter.WriteContent(Request);
+
+            using var response = await _httpClient.SendAsync(request, page_range, cancellation_token)
+                .ConfigureAwait(false);
+
+            if (response.StatusCode == System.Net.HttpStatusCode.RequestedRangeNotSatisfiable) {
+                return new PageResult<TResponse>
+                {
+                    Content = default!,
+                    ItemRange = null, // no content was returned
+                    HasMoreItems = false
+                };
+            }
+
+            return await _jsonContentReaderWriter.ReadAsPageAsync<TResponse>(response.Content, PageSize)
+                .ConfigureAwait(false);
+        }
+    }
+}
