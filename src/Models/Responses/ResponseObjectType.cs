@@ -1,7 +1,6 @@
 #nullable enable
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using static PriraTor.ObjectiveEcmApi.Models.ObjectiveApiModels;
 
 namespace PriraTor.ObjectiveEcmApi.Models.Responses;
 

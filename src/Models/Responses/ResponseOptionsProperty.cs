@@ -1,7 +1,6 @@
 #nullable enable
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using static PriraTor.ObjectiveEcmApi.Models.ObjectsSpecification;
 
 namespace PriraTor.ObjectiveEcmApi.Models.Responses;
 

@@ -56,7 +56,7 @@ namespace PriraTor.ObjectiveEcmApi
     {
         public required HttpMethod HttpMethod { get; init; }
         public required string Path { get; init; }
-        public required IList<KeyValuePair<string, string>> QueryParams { get; init; }
+        public IList<KeyValuePair<string, string>> QueryParams { get; init; }
         public required int PageSize { get; init; }
     }
 }

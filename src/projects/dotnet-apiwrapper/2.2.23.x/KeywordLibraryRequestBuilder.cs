@@ -1,5 +1,4 @@
 using System.Net.Http;
-using PriraTor.ObjectiveEcmApi.Dom;
 using PriraTor.ObjectiveEcmApi.Models.Responses;
 using PriraTor.ObjectiveEcmApi.Models.Options;
 

@@ -33,7 +33,7 @@ namespace PriraTor.ObjectiveEcmApi.Models.Options
         #region Methods
         public List<KeyValuePair<string, string>> ToQueryParams()
         {
-            var p = new QueryParamsBuilder();
+            var p = new Params.QueryParamsBuilder();
             p.AddOptional("caseObjectType", CaseObjectType);
             p.AddOptional("sortDirection", this.SortDirection);
             p.AddOptional("expand", Expand);

@@ -1,4 +1,4 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using System;
     using System.Collections.Generic;
@@ -9,7 +9,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// <summary>
     /// A request to perform an advanced search.
     /// </summary>
-    public class AdvancedSearchRequest
+    public class RequestSearchDetails
     {
         /// <summary>
         /// Gets or sets the maximum results allowed for this search. Default is 100.
@@ -64,7 +64,7 @@ namespace PriraTor.ObjectiveEcmApi
         /// </para>.
         /// </summary>
         [JsonProperty("filter")]
-        public Filter Filter { get; set; }
+        public IExpression Filter { get; set; }
 
         /// <summary>
         /// Gets or sets the search expression, to narrow down the search list
@@ -81,13 +81,25 @@ namespace PriraTor.ObjectiveEcmApi
         /// Added to the response, in the metadata node, as name and value pairs.
         /// </summary>
         [JsonProperty(PropertyName = "expand")]
-        public List<string> Expand { get; set; }
+        public IReadOnlyList<string> Expand { get; set; }
 
         /// <summary>
         /// Gets or sets a list of matching definition ids.
         /// Supported names can be any of class or type ids.
         /// </summary>
         [JsonProperty("definitions")]
-        public List<ObjectDefinition> Definitions { get; set; }
+        public IReadOnlyList<ObjectDefinition> Definitions { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether to include documents that are not published.
+        /// </summary>
+        [JsonProperty("includeUnpublished")]
+        public bool IncludeUnpublished { get; set; }
+
+        /// <summary>
+        /// Gets or sets the index of the first hit to return, or null to start at the first.
+        /// </summary>
+        [JsonProperty("offset")]
+        public int? Offset { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using System.Collections.Generic;
     using Newtonsoft.Json;
@@ -6,7 +6,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// <summary>
     /// Request for a slip.
     /// </summary>
-    public class CreateSlipRequest
+    public class RequestSlip
     {
         /// <summary>
         /// Gets or sets the id of the workflow.
@@ -42,7 +42,7 @@ namespace PriraTor.ObjectiveEcmApi
         /// Gets or sets the catalogue id.
         /// </summary>
         [JsonProperty("catalogues")]
-        public List<UpdateCatalogueFields> Catalogues { get; set; }
+        public List<RequestCatalogue> Catalogues { get; set; }
 
         /// <summary>
         /// Gets or sets the role assignments.

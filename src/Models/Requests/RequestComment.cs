@@ -1,11 +1,11 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using Newtonsoft.Json;
 
     /// <summary>
     /// Used to update the Description field of a file.
     /// </summary>
-    public class UpdateDescriptionRequest
+    public class RequestComment
     {
         /// <summary>
         /// Gets or sets the comment.

@@ -1,11 +1,11 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using Newtonsoft.Json;
 
     /// <summary>
     /// Used to create a new document version.
     /// </summary>
-    public class CreateDocumentVersionRequest
+    public class RequestDocumentVersionCreate
     {
         /// <summary>
         /// Gets or sets the id of the document.

@@ -1,11 +1,11 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using Newtonsoft.Json;
 
     /// <summary>
     /// Used to update the Corporate Value field of a file.
     /// </summary>
-    public class UpdateCorporateValueRequest
+    public class RequestCorporateValue
     {
         /// <summary>
         /// Gets or sets a value indicating whether corporate.

@@ -1,11 +1,11 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Responses
 {
     using Newtonsoft.Json;
 
     /// <summary>
     /// A relationship with a resource.
     /// </summary>
-    public class Relationship
+    public class ResponseRelationship
     {
         /// <summary>
         /// Gets or sets a human-readable title for the relationship.

@@ -1,11 +1,11 @@
-namespace PriraTor.ObjectiveEcmApi
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
 {
     using Newtonsoft.Json;
 
     /// <summary>
     /// Used when creating a new folder.
     /// </summary>
-    public class CreateFolderRequest
+    public class RequestFolder
     {
         /// <summary>
         /// Gets or sets the name of the new folder.

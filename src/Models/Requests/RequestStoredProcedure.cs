@@ -1,0 +1,6 @@
+namespace PriraTor.ObjectiveEcmApi.Models.Requests
+{
+    public class RequestStoredProcedure
+    {
+    }
+}

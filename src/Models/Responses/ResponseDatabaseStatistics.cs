@@ -1,0 +1,5 @@
+namespace PriraTor.ObjectiveEcmApi.Models.Responses;
+
+public class ResponseDatabaseStatistics
+{
+}
