@@ -52,6 +52,7 @@ internal class ObjectiveTypeConverter : JsonConverter
 
         _typeMap = new Dictionary<string, System.Type>
         {
+            { "alias", typeof(ResponseAlias) },
             { "catalogue", typeof(ResponseCatalogue) },
             { "database", typeof(ResponseDatabase) },
             { "document version", typeof(ResponseDocumentVersion) },
