@@ -49,6 +49,8 @@ namespace PriraTor.ObjectiveEcmApi
                 };
             }
 
+            await _httpClient.ThrowErrorIfNotSuccessful(response).ConfigureAwait(false);
+
             return await _jsonContentReaderWriter.ReadAsPageAsync<TResponse>(response.Content, PageSize)
                 .ConfigureAwait(false);
         }

@@ -41,7 +41,7 @@ namespace PriraTor.ObjectiveEcmApi
       _httpClient.BaseAddress = BaseAddress;
     }
 
-    protected async Task ThrowErrorIfNotSuccessful(HttpResponseMessage response)
+    protected internal async Task ThrowErrorIfNotSuccessful(HttpResponseMessage response)
     {
       if (!response.IsSuccessStatusCode)
       {
