@@ -28,7 +28,7 @@ internal class AsyncPageResultEnumerable<T> : IAsyncEnumerable<IPageResult<T>>
 		while (page.Content != null && page.HasMoreItems)
 		{
 			long next_index = page.ItemRange.EndIndex + 1;
-			if (next_index >= _maxItems - 1)
+			if (next_index >= _maxItems)
 				yield break;
 
 			page_range = GetNextPageRange(next_index);
@@ -42,9 +42,9 @@ internal class AsyncPageResultEnumerable<T> : IAsyncEnumerable<IPageResult<T>>
 	private PageRange GetNextPageRange(long start_index)
 	{
 		PageRange range = PageRange.FromCount(start_index, _requestHandler.PageSize);
-		if (range.EndIndex <= _maxItems)
+		if (range.EndIndex < _maxItems)
 			return range;
 
-		return range with { EndIndex = _maxItems };
+		return range with { EndIndex = _maxItems - 1 };
 	}
 }
