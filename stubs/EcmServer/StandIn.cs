@@ -274,7 +274,8 @@ public static class StandIn
         var user = parts.Length < 2 ? null : parts[0] switch
         {
             "Basic" => store.OfType("user").FirstOrDefault(u =>
-                Encoding.UTF8.GetString(Convert.FromBase64String(parts[1])) == $"{u["username"]}:{u["password"]}"),
+                Convert.TryFromBase64String(parts[1], new byte[parts[1].Length], out _)
+                && Encoding.UTF8.GetString(Convert.FromBase64String(parts[1])) == $"{u["username"]}:{u["password"]}"),
             "Bearer" => store.OfType("user").FirstOrDefault(u => (string)u["token"] == parts[1]),
             _ => null,
         };
