@@ -21,10 +21,13 @@ public class CatalogueValueTests(EcmServerFixture server)
     [Fact]
     public async Task FieldValues_AreSetReadByNameAndKeptOrReplaced()
     {
-        var document = await ObjectTests.CreateDocument(_client, "f2", "Catalogued", "text");
+        var document = await _client.CreateDocument(new RequestDocument
+        {
+            ParentId = "f2", Name = "Catalogued", FileName = "c.txt", Content = new MemoryStream([1]), Catalogues = [Catalogue("c2", ("fd3", "Memo"))],
+        });
 
         await _client.PutDocumentsFieldsByIdAsync(document.Id, new PutDocumentsFieldsByIdOptions { RetainExistingValues = true },
-            [Catalogue("c1", ("fd1", "Apollo"), ("fd2", "Open")), Catalogue("c2", ("fd3", "Memo"))]);
+            [Catalogue("c1", ("fd1", "Apollo"), ("fd2", "Open"))]);
         var values = await _client.GetDocumentCatalogueValues(document.Id);
         Assert.Equal(("Apollo", "Open"), (ValueOf(values, "c1", "project"), ValueOf(values, "c1", "Status")));
 
