@@ -248,7 +248,7 @@ public static class StandIn
             var hits = matches.Take(max_results).Select(o => (JsonNode)new JsonObject { ["result"] = store.Show(o), ["score"] = 1.0 });
             return Json(new JsonObject
             {
-                ["dateExecuted"] = DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'"),
+                ["dateExecuted"] = Store.Now(),
                 ["type"] = "search results",
                 ["hitCount"] = matches.Count,
                 ["hits"] = new JsonArray(Slice(ctx, hits.ToList()).ToArray()),
@@ -271,11 +271,12 @@ public static class StandIn
     private static JsonObject Authenticate(Store store, string authorization)
     {
         var parts = authorization.Split(' ', 2);
+        var decoded = new byte[authorization.Length];
+        var credentials = parts is ["Basic", var encoded] && Convert.TryFromBase64String(encoded, decoded, out var length)
+            ? Encoding.UTF8.GetString(decoded, 0, length) : null;
         var user = parts.Length < 2 ? null : parts[0] switch
         {
-            "Basic" => store.OfType("user").FirstOrDefault(u =>
-                Convert.TryFromBase64String(parts[1], new byte[parts[1].Length], out _)
-                && Encoding.UTF8.GetString(Convert.FromBase64String(parts[1])) == $"{u["username"]}:{u["password"]}"),
+            "Basic" => store.OfType("user").FirstOrDefault(u => credentials == $"{u["username"]}:{u["password"]}"),
             "Bearer" => store.OfType("user").FirstOrDefault(u => (string)u["token"] == parts[1]),
             _ => null,
         };

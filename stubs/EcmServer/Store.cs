@@ -47,6 +47,8 @@ public class Store
 
     public IEnumerable<JsonObject> All => _objects.Values;
 
+    public static string Now() => DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'");
+
     public string NewId(string prefix) => prefix + Interlocked.Increment(ref _nextId);
 
     public IEnumerable<JsonObject> OfType(string type) => All.Where(o => (string)o["type"] == type);
@@ -65,7 +67,7 @@ public class Store
 
     public JsonObject Add(JsonObject o)
     {
-        var now = DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'");
+        var now = Now();
         o["$ref"] ??= "api/resources/objects/" + (string)o["id"];
         o["dateCreated"] ??= now;
         o["dateUpdated"] ??= now;
@@ -164,7 +166,7 @@ public class Store
             stored[(string)catalogue["id"]] = values;
         }
         o["_fields"] = stored;
-        o["dateUpdated"] = DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss.fff'Z'");
+        o["dateUpdated"] = Now();
     }
 
     /// <summary>The value of a field of an object's catalogues, found by field id or by the name its views show.</summary>
