@@ -44,6 +44,11 @@ public class CatalogueValueTests(EcmServerFixture server)
         Assert.Equal("Done", ValueOf(values, "c1", "Status"));
         Assert.Null(ValueOf(values, "c1", "Project"));
         Assert.DoesNotContain(values, v => v.Catalogue.Id == "c2");
+
+        var date = new RequestField { Id = "fd1", Value = new DateTime(2026, 3, 1, 12, 0, 0, DateTimeKind.Utc) };
+        await _client.UpdateDocumentCatalogueValues(document.Id, true, [new RequestCatalogue { Id = "c1", Fields = [date] }]);
+        var stored = await _client.SendAsync(new HttpRequestMessage(HttpMethod.Get, $"api/resources/documents/{document.Id}/fields"));
+        Assert.Contains("\"value\":\"2026-03-01T12:00:00.000Z\"", await stored.Content.ReadAsStringAsync());
     }
 
     [Fact]

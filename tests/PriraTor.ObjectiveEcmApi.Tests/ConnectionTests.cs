@@ -105,7 +105,7 @@ public class ConnectionTests(EcmServerFixture server)
     }
 
     private static HttpResponseMessage Redirect(HttpStatusCode status, string location) =>
-        new(status) { Headers = { Location = new Uri(location) } };
+        new(status) { Headers = { Location = new Uri(location, UriKind.RelativeOrAbsolute) } };
 
     private static EcmHttpClient ScriptedClient(ScriptedHandler handler, ILogger logger = null) =>
         new EcmHttpClientFactory(logger ?? NullLogger.Instance).Create(new Uri("http://127.0.0.1:9/"), handler,
@@ -134,13 +134,19 @@ public class ConnectionTests(EcmServerFixture server)
     [Fact]
     public async Task TemporaryRedirect_KeepsTheMethod()
     {
-        var handler = new ScriptedHandler(request => request.RequestUri!.AbsolutePath == "/moved"
-            ? Redirect(HttpStatusCode.TemporaryRedirect, "http://127.0.0.1:9/here")
-            : new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{}") });
+        var handler = new ScriptedHandler(request => request.RequestUri!.AbsolutePath switch
+        {
+            "/moved" => Redirect(HttpStatusCode.TemporaryRedirect, "http://127.0.0.1:9/here"),
+            "/old/moved" => Redirect(HttpStatusCode.TemporaryRedirect, "here"),
+            _ => new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{}") },
+        });
+        var client = ScriptedClient(handler);
 
-        await ScriptedClient(handler).PostAsync<RequestFolder, RequestFolder>("moved", new RequestFolder());
+        await client.PostAsync<RequestFolder, RequestFolder>("moved", new RequestFolder());
+        await client.PostAsync<RequestFolder, RequestFolder>("old/moved", new RequestFolder());
 
-        Assert.Equal(["POST http://127.0.0.1:9/moved Basic", "POST http://127.0.0.1:9/here Basic"], handler.Seen);
+        Assert.Equal(["POST http://127.0.0.1:9/moved Basic", "POST http://127.0.0.1:9/here Basic",
+            "POST http://127.0.0.1:9/old/moved Basic", "POST http://127.0.0.1:9/old/here Basic"], handler.Seen);
     }
 
     private sealed class RecordingLogger : ILogger

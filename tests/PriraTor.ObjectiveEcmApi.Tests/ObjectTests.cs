@@ -89,6 +89,7 @@ public class ObjectTests(EcmServerFixture server)
         var sub = await _client.PostFoldersAsync(new RequestFolder { Name = "Sub", ParentId = folder.Id });
 
         Assert.Equal("By id", Assert.IsType<ResponseFolder>(await _client.GetObjectByIdAsync(folder.Id)).Name);
+        Assert.Null(Assert.IsType<ResponseFolder>(await _client.GetObjectByIdAsync("f1")).Parent);
         Assert.Equal(folder.Id, Assert.IsType<ResponseEDocument>(await _client.GetObjectByIdAsync(document.Id)).Parent.Id);
         var options = new ListResourcesOptions { ParentId = folder.Id };
         Assert.Equal([document.Id, sub.Id], (await _client.ListResourcesByParentIdAsync(options)).Select(r => r.Id));

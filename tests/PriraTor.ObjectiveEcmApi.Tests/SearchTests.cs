@@ -41,6 +41,7 @@ public class SearchTests(EcmServerFixture server)
         Assert.Empty(await Found(new SearchOptions { Search = "wombat", SearchMetadata = true, IncludeUnpublished = true }));
         Assert.Equal(["Quokka report"], await Found(words with { Definitions = [new ObjectDefinition { Id = "dotdA9" }] }));
         Assert.Equal(["Quokka cases"], await Found(words with { Filter = Condition("Status", "eq", "open") }));
+        Assert.Equal(["Quokka report"], await Found(words with { Filter = new ExpressionNot { Expression = Condition("Status", "eq", "open") } }));
         var either = new ExpressionConjunction { Conjunction = "or", Expressions = [Condition("Status", "eq", "Open"), Condition("name", "contains", "draft")] };
         Assert.Equal(["Quokka cases", "Quokka draft"], await Found(words with { IncludeUnpublished = true, Filter = new ExpressionGroup { Expression = either } }));
         var capped = await _client.AdvancedSearch.PostAsync(words with { IncludeUnpublished = true, MaxResults = 1, Filter = either });

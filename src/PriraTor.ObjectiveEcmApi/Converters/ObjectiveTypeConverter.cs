@@ -95,6 +95,11 @@ internal class ObjectiveTypeConverter : JsonConverter
         JsonSerializer serializer
     )
     {
+        if (reader.TokenType == JsonToken.Null)
+        {
+            return null!;
+        }
+
         var jsonObject = JObject.Load(reader);
         var typeProperty = jsonObject.Property("type");
 

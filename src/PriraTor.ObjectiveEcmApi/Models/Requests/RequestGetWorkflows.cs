@@ -35,13 +35,13 @@ namespace PriraTor.ObjectiveEcmApi.Models.Requests
         /// cases, i.e. workflows that have extender object.
         /// </summary>
         [JsonProperty("hasCaseObjectSupport")]
-        public bool HasCaseObjectSupport { get; set; }
+        public bool? HasCaseObjectSupport { get; set; }
 
         /// <summary>
         /// Request workflows that have or don’t have a published version associated with them.
         /// </summary>
         [JsonProperty("hasPublished")]
-        public bool HasPublished { get; set; }
+        public bool? HasPublished { get; set; }
 
         /// <summary>
         /// Request workflows whose base name contains this string.
@@ -59,7 +59,7 @@ namespace PriraTor.ObjectiveEcmApi.Models.Requests
         /// Request workflows that explicitly require a case object(i.e. have been started by case). 
         /// </summary>
         [JsonProperty("requiresCaseObject")]
-        public bool RequiresCaseObject { get; set; }
+        public bool? RequiresCaseObject { get; set; }
 
         /// <summary>
         /// Request workflows that are silently started. If you set this to true only silent workflows will be 
@@ -67,7 +67,7 @@ namespace PriraTor.ObjectiveEcmApi.Models.Requests
         /// users with administration privileges can silently start workflows. 
         /// </summary>
         [JsonProperty("silentStart")]
-        public bool SilentStart { get; set; }
+        public bool? SilentStart { get; set; }
 
         /// <summary>
         /// Order the workflows by this field name (eg the localised name, id, status, category or type). 
@@ -87,6 +87,6 @@ namespace PriraTor.ObjectiveEcmApi.Models.Requests
         /// any subworkflows. Not using either will return all sub and non sub workflows. 
         /// </summary>
         [JsonProperty("subWorkflowOnly")]
-        public bool SubWorkflowOnly { get; set; }
+        public bool? SubWorkflowOnly { get; set; }
     }
 }

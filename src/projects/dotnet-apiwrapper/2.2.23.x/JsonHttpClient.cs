@@ -200,7 +200,7 @@ namespace PriraTor.ObjectiveEcmApi
       CancellationToken cancellation_token = default)
     {
       var request_content = new StringContent(
-        JsonConvert.SerializeObject(request),
+        JsonConvert.SerializeObject(request, SerialiserSettings),
         Encoding.UTF8, "application/json");
 
       var http_request = new HttpRequestMessage()
@@ -252,7 +252,7 @@ namespace PriraTor.ObjectiveEcmApi
       CancellationToken cancellation_token = default)
     {
       var request_content = new StringContent(
-        JsonConvert.SerializeObject(request),
+        JsonConvert.SerializeObject(request, SerialiserSettings),
         Encoding.UTF8, "application/json");
 
       return PutAsync<TResponse>(path, request_content, query_params, range, cancellation_token);

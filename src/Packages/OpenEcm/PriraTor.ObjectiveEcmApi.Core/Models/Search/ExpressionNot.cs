@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 
 namespace PriraTor.ObjectiveEcmApi.Models
 {
-	public class ExpressionNot
+	public class ExpressionNot : IExpression
 	{
 		[JsonProperty(PropertyName = "type")]
 		public string Type { get => "not"; }

@@ -63,6 +63,9 @@ namespace PriraTor.ObjectiveEcmApi.MessageHandlers
             HttpMethod http_method,
             CancellationToken cancellation_token)
         {
+            // A relative Location is resolved against the request Uri
+            location = new Uri(request.RequestUri, location);
+
             // Clear the authorization header if Uri host not match request Uri host
             // as the auth header should not be passed with the redirect
             if (!location.Host.Equals(request.RequestUri.Host))
