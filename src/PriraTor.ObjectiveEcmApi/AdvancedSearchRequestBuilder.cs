@@ -34,7 +34,7 @@ public sealed class AdvancedSearchRequestBuilder
 		return await _client.PostAsync<RequestSearchDetails, ResponseAdvancedSearch>("api/advancedsearch", request, null, null, cancellation_token).ConfigureAwait(false);
 	}
 
-	public IAsyncEnumerable<IPageResult<ResponseAdvancedSearch>> PostPaginatedAsync(SearchOptions options, int page_size = 50)
+	public IAsyncEnumerable<IPageResult<ResponseAdvancedSearch>> PostPaginatedAsync(SearchOptions options, int page_size = EcmHttpClient.DEFAULT_PAGE_SIZE)
 	{
 		var request = new RequestSearchDetails
 		{

@@ -17,7 +17,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// <summary>
     /// Retrieve the users that are a member of this Group as a paginated response.
     /// </summary>        
-    public IAsyncEnumerable<IPageResult<IList<ResponseGroup>>> RequestPaginated(int page_size = 50)
+    public IAsyncEnumerable<IPageResult<IList<ResponseGroup>>> RequestPaginated(int page_size = EcmHttpClient.DEFAULT_PAGE_SIZE)
     {
       var handler = _client.CreatePaginatedRequestHandler<IList<ResponseGroup>>(new PaginatedRequestHandlerOptions()
 			{

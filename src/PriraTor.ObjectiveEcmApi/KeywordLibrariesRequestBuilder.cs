@@ -14,7 +14,7 @@ namespace PriraTor.ObjectiveEcmApi
     public KeywordLibraryRequestBuilder this[string id] =>
       new KeywordLibraryRequestBuilder(id, _client);
 
-    public IAsyncEnumerable<IPageResult<IList<Models.Responses.ResponseKeywordLibrary>>> RequestPaginated(int page_size = 50)
+    public IAsyncEnumerable<IPageResult<IList<Models.Responses.ResponseKeywordLibrary>>> RequestPaginated(int page_size = EcmHttpClient.DEFAULT_PAGE_SIZE)
     {
       var handler = _client.CreatePaginatedRequestHandler<IList<Models.Responses.ResponseKeywordLibrary>>(new PaginatedRequestHandlerOptions()
       {

@@ -23,7 +23,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// <summary>
     /// Returns a list of top-level keywords (keywords without parents) that belong to this library. 
     /// </summary>        
-    public IAsyncEnumerable<IPageResult<IList<ResponseKeyword>>> RequestPaginated(int page_size = 50)
+    public IAsyncEnumerable<IPageResult<IList<ResponseKeyword>>> RequestPaginated(int page_size = EcmHttpClient.DEFAULT_PAGE_SIZE)
     {
       var handler = _client.CreatePaginatedRequestHandler<IList<ResponseKeyword>>(new PaginatedRequestHandlerOptions()
       {

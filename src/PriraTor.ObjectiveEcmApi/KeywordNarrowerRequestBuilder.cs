@@ -23,7 +23,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// <summary>
     /// Return narrower keywords for the keyword specifed. 
     /// </summary>        
-    public IAsyncEnumerable<IPageResult<IList<ResponseKeyword>>> RequestPaginated(int page_size = 50)
+    public IAsyncEnumerable<IPageResult<IList<ResponseKeyword>>> RequestPaginated(int page_size = EcmHttpClient.DEFAULT_PAGE_SIZE)
     {
       var handler = _client.CreatePaginatedRequestHandler<IList<ResponseKeyword>>(new PaginatedRequestHandlerOptions()
       {
