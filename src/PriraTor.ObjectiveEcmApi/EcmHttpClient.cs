@@ -12,7 +12,6 @@ using PriraTor.ObjectiveEcmApi.Models.Requests;
 using PriraTor.ObjectiveEcmApi.Models.Responses;
 using PriraTor.ObjectiveEcmApi.Params;
 using Microsoft.Extensions.Logging;
-using ExpandOptions = PriraTor.ObjectiveEcmApi.Models.Options.ExpandOptions;
 
 namespace PriraTor.ObjectiveEcmApi
 {
@@ -374,7 +373,7 @@ namespace PriraTor.ObjectiveEcmApi
 
         internal static string FormatBoolean(bool? value)
         {
-            return @value == true ? "true" : "false";
+            return value == true ? "true" : "false";
         }
 
         public Task<ResponseRef> GetObjectByIdAsync(string id, GetResourceOptions options = null)

@@ -15,17 +15,14 @@ namespace PriraTor.ObjectiveEcmApi
     public StringContent WriteContent<TRequest>(TRequest request)
     {
       var json = JsonConvert.SerializeObject(request, Formatting.Indented, _serialiserSettings);
-      var content = new StringContent(json, Encoding.UTF8, "application/json");
-      return content;
+      return new StringContent(json, Encoding.UTF8, "application/json");
     }
 
     public async Task<TResponse> ReadAsync<TResponse>(HttpContent http_content)
     {
-      var response = JsonConvert.DeserializeObject<TResponse>(
+      return JsonConvert.DeserializeObject<TResponse>(
         await http_content.ReadAsStringAsync().ConfigureAwait(false),
         _serialiserSettings);
-
-      return response;
     }
 
     /// <summary>

@@ -26,8 +26,7 @@ namespace PriraTor.ObjectiveEcmApi
 
     public HttpContent FormatJson<T>(T input)
     {
-      var content = new StringContent(JsonConvert.SerializeObject(input, Formatting.Indented, _serialiserSettings), Encoding.UTF8);
-      return content;
+      return new StringContent(JsonConvert.SerializeObject(input, Formatting.Indented, _serialiserSettings), Encoding.UTF8);
     }
   }
 }

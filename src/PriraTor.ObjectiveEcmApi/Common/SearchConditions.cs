@@ -36,8 +36,7 @@ public class SearchCondition
 
     public string GetQueryString()
     {
-        var result = $"\"{Field}\" \"{Operator}\" \"{EscapeLiteral(Literal)}\"";
-        return result;
+        return $"\"{Field}\" \"{Operator}\" \"{EscapeLiteral(Literal)}\"";
     }
 }
 

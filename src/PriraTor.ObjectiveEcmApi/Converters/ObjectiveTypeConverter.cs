@@ -106,7 +106,7 @@ internal class ObjectiveTypeConverter : JsonConverter
         if (typeProperty is not null)
         {
             var objectType = typeProperty.First!.Value<string>();
-            if (jsonObject.Properties().Any(p => !ResponseRefFields.Contains(p.Name)) == true)
+            if (jsonObject.Properties().Any(p => !ResponseRefFields.Contains(p.Name)))
             {
                 var modelType = ExpandedModelTypeFromTypeName(objectType!);
                 modelType ??= typeof(ResponseMainObject);
