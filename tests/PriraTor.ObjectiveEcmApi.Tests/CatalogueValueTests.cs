@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J13–J14: catalogue field values and aliases.
+// Catalogue field values and aliases.
 [Collection("server")]
 public class CatalogueValueTests(EcmServerFixture server)
 {

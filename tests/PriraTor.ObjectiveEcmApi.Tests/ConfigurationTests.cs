@@ -7,7 +7,7 @@ using static PriraTor.ObjectiveEcmApi.Tests.ObjectTests;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J6–J8, J15–J17: the server's configuration as seeded: definitions, fields, operators, catalogues,
+// The server's configuration as seeded: definitions, fields, operators, catalogues,
 // workflows and slips, groups, keyword libraries and keywords.
 [Collection("server")]
 public class ConfigurationTests(EcmServerFixture server)

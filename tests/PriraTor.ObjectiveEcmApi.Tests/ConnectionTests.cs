@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J1–J5: connecting, authenticating, redirects, logging, OAuth endpoints, errors and the current user.
+// Connecting, authenticating, redirects, logging, OAuth endpoints, errors and the current user.
 [Collection("server")]
 public class ConnectionTests(EcmServerFixture server)
 {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J20: query and reference helpers.
+// Query and reference helpers.
 public class HelperTests
 {
     [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J9–J12: folders, files, electronic objects, any object by id, documents and their versions.
+// Folders, files, electronic objects, any object by id, documents and their versions.
 [Collection("server")]
 public class ObjectTests(EcmServerFixture server)
 {

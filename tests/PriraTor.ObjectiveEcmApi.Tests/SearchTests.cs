@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PriraTor.ObjectiveEcmApi.Tests;
 
-// J18–J19: advanced search and bulk references.
+// Advanced search and bulk references.
 [Collection("server")]
 public class SearchTests(EcmServerFixture server)
 {
