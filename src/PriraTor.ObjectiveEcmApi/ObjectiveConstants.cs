@@ -1,7 +1,7 @@
 namespace PriraTor.ObjectiveEcmApi.Common;
 
 /// <summary>
-/// Constant values used within the PriraTor.ObjectiveEcm.API.
+/// Constant values used within the PriraTor.ObjectiveEcmApi.
 /// </summary>
 public static class ObjectiveConstants
 {
