@@ -143,6 +143,6 @@ internal class ObjectiveTypeConverter : JsonConverter
         JsonSerializer serializer
     )
     {
-        serializer.Serialize(writer, value);
+        _nonRecursiveSerialiser.Serialize(writer, value);
     }
 }
