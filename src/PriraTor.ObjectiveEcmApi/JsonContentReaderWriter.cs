@@ -56,9 +56,6 @@ namespace PriraTor.ObjectiveEcmApi
       }
       else if (item_range != null && document_count != null)
       {
-        if (item_range.EndIndex - item_range.StartIndex + 1 >= requested_page_size)
-          has_more_items = true;
-
         if (item_range.EndIndex + 1 < document_count)
           has_more_items = true;
       }
