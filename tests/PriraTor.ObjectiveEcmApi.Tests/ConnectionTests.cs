@@ -128,7 +128,7 @@ public class ConnectionTests(EcmServerFixture server)
 
         Assert.Equal(["POST http://127.0.0.1:9/found Basic", "GET http://127.0.0.1:9/keep Basic", "GET http://localhost:9/other -"], handler.Seen.Take(3));
         Assert.Equal("Encountered too many HTTP redirects", loop.Message);
-        Assert.Equal(12, handler.Seen.Count - 3);
+        Assert.Equal(11, handler.Seen.Count - 3);
     }
 
     [Fact]

@@ -34,8 +34,9 @@ namespace PriraTor.ObjectiveEcmApi.MessageHandlers
 
             while ((location = GetRedirectUriOrNull(response)) != null)
             {
-                if (redirect_count > MAX_REDIRECTS)
+                if (redirect_count >= MAX_REDIRECTS)
                 {
+                    response.Dispose();
                     throw new Exception("Encountered too many HTTP redirects");
                 }
 
