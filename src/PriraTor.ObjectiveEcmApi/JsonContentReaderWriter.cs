@@ -29,7 +29,7 @@ namespace PriraTor.ObjectiveEcmApi
     /// Attempts to parse the returned Content-Range header into paging info.     
     /// EG: items 0-49/1337
     /// </summary>        
-    public async Task<PageResult<TResponse>> ReadAsPageAsync<TResponse>(HttpContent http_content, int requested_page_size)
+    public async Task<PageResult<TResponse>> ReadAsPageAsync<TResponse>(HttpContent http_content)
     {
       var response = JsonConvert.DeserializeObject<TResponse>(
         await http_content.ReadAsStringAsync().ConfigureAwait(false),
@@ -46,7 +46,7 @@ namespace PriraTor.ObjectiveEcmApi
       if (range_header?.HasLength == true)
         document_count = range_header.Length.Value;
 
-      // The user has requested less items than the page size so we can assume that we have read them all.
+      // With a known total there are more items until a page ends at it; without one, any page may be followed by more.
       bool has_more_items = false;
 
       if (item_range != null && document_count == null)

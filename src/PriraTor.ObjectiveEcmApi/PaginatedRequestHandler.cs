@@ -49,7 +49,7 @@ namespace PriraTor.ObjectiveEcmApi
 
             await _httpClient.ThrowErrorIfNotSuccessful(response).ConfigureAwait(false);
 
-            return await _jsonContentReaderWriter.ReadAsPageAsync<TResponse>(response.Content, PageSize)
+            return await _jsonContentReaderWriter.ReadAsPageAsync<TResponse>(response.Content)
                 .ConfigureAwait(false);
         }
     }
